@@ -1,0 +1,8 @@
+namespace Obsalin
+{
+    public class OlxUserData
+    {
+        public long id { get; set; }
+        public string name { get; set; }
+    }
+}
