@@ -138,7 +138,7 @@ namespace Obsalin
 				this.Session.Cfg.IntervalDetailMin = Convert.ToInt32(this.IntervalDetailMin.Text);
 				this.Session.Cfg.IntervalDetailMax = Convert.ToInt32(this.IntervalDetailMax.Text);
 				this.Session.Cfg.FilterUrls = this.FilterUrls.Text;
-				this.Session.LastUpdate = DateTime.Now;
+				this.Session.LastUpdate = DateTime.UtcNow;
 			}
 			catch (Exception ex)
 			{
@@ -186,7 +186,7 @@ namespace Obsalin
 			this.LblOptions.Text = ct.Options;
 			this.IsSaveOnlyHasPhone.Text = ct.IsSaveOnlyHasPhone;
 			this.LblInterval.Text = ct.Interval;
-			this.LblIntervalList.Text = ct.GetDetail;
+			this.LblIntervalList.Text = ct.GetList;
 			this.LblIntervalNextPage.Text = ct.NextPage;
 			this.LblIntervalDetail.Text = ct.GetDetail;
 			this.LblSecond1.Text = ct.Seconds;
