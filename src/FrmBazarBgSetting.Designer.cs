@@ -49,7 +49,7 @@ namespace Obsalin
 			this.ClientSize = new Size(480, 350);
 			this.Controls.Add(this.Tab1);
 			this.Name = "FrmBazarBgSetting";
-			this.Load += this.FrmInstagramSetting_Load;
+			this.Load += this.FrmBazarBgSetting_Load;
 			this.PhoneFormat.SelectedIndexChanged += this.PhoneFormat_SelectedIndexChanged;
 			this.FilterPhoneInitial.TextChanged += this.FilterPhoneInitial_TextChanged;
 			this.IsSaveOnlyHasPhone.CheckedChanged += this.IsSaveOnlyHasPhone_CheckedChanged;

@@ -66,7 +66,7 @@ namespace Obsalin
 			}
 		}
 
-		private void FrmInstagramSetting_Load(object sender, EventArgs e)
+		private void FrmBazarBgSetting_Load(object sender, EventArgs e)
 		{
 			this.SetCfg(this.Session.Cfg);
 			this.SdhInit = true;
