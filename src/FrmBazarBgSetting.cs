@@ -92,38 +92,31 @@ namespace Obsalin
 				this.Session.Cfg.PhoneFormat = this.PhoneFormat.Text;
 				this.Session.Cfg.FilterPhoneInitial = this.FilterPhoneInitial.Text;
 				num = 2;
-				string text = this.IntervalListMin.Text;
-				if (text == Module1.SERT("\uE80A", 1452271674))
+				if (this.IntervalListMin.Text == Module1.SERT("\uE80A", 1452271674))
 				{
 					this.IntervalListMin.Text = Module1.SERT("᷏", 1832066558);
 				}
-				string text2 = this.IntervalListMax.Text;
-				if (text2 == Module1.SERT("⽭", 949235549))
+				if (this.IntervalListMax.Text == Module1.SERT("⽭", 949235549))
 				{
 					this.IntervalListMax.Text = Module1.SERT("乒", 2029735527);
 				}
-				string text3 = this.IntervalNextPageMin.Text;
-				if (text3 == Module1.SERT("\uF6EE", 488371934))
+				if (this.IntervalNextPageMin.Text == Module1.SERT("\uF6EE", 488371934))
 				{
 					this.IntervalNextPageMin.Text = Module1.SERT("瞐", 562001825);
 				}
-				string text4 = this.IntervalNextPageMax.Text;
-				if (text4 == Module1.SERT("ᑌ", 1707611260))
+				if (this.IntervalNextPageMax.Text == Module1.SERT("ᑌ", 1707611260))
 				{
 					this.IntervalNextPageMax.Text = Module1.SERT("꺾", 2039262859);
 				}
-				string text5 = this.IntervalDetailMin.Text;
-				if (text5 == Module1.SERT("燕", 913469925))
+				if (this.IntervalDetailMin.Text == Module1.SERT("燕", 913469925))
 				{
 					this.IntervalDetailMin.Text = Module1.SERT("튑", 283693728);
 				}
-				string text6 = this.IntervalDetailMax.Text;
-				if (text6 == Module1.SERT("쿑", 328519649))
+				if (this.IntervalDetailMax.Text == Module1.SERT("쿑", 328519649))
 				{
 					this.IntervalDetailMax.Text = Module1.SERT("ඕ", 299109792);
 				}
-				string text7 = this.FilterUrls.Text;
-				if (StringHelper.Right(text7, 1) == Module1.SERT("槣", 68708767))
+				if (StringHelper.Right(this.FilterUrls.Text, 1) == Module1.SERT("槣", 68708767))
 				{
 					this.FilterUrls.Text = StringHelper.Left(this.FilterUrls.Text, this.FilterUrls.Text.Length - 1);
 				}
