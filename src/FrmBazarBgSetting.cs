@@ -206,13 +206,9 @@ namespace Obsalin
 							Module1.SERT("圔", 1244223279)
 						}, StringSplitOptions.None);
 						List<string> list = new List<string>();
-						string[] array2 = array;
-						int i = 0;
-						while (i < array2.Length)
+						foreach (string text3 in array)
 						{
-							string text3 = array2[i];
 							list.Add(text2 + text3 + Module1.SERT("障障", 1143969508));
-							i += 1;
 						}
 						text = string.Join(Module1.SERT("잕잙", 1687209913), list);
 					}
