@@ -86,12 +86,12 @@ namespace Obsalin
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			int num = 0;
+			int step = 0;
 			try
 			{
 				this.Session.Cfg.PhoneFormat = this.PhoneFormat.Text;
 				this.Session.Cfg.FilterPhoneInitial = this.FilterPhoneInitial.Text;
-				num = 2;
+				step = 2;
 				if (this.IntervalListMin.Text == Module1.SERT("\uE80A", 1452271674))
 				{
 					this.IntervalListMin.Text = Module1.SERT("᷏", 1832066558);
@@ -120,7 +120,7 @@ namespace Obsalin
 				{
 					this.FilterUrls.Text = StringHelper.Left(this.FilterUrls.Text, this.FilterUrls.Text.Length - 1);
 				}
-				num = 3;
+				step = 3;
 				this.Session.Cfg.Username = this.Username.Text;
 				this.Session.Cfg.Password = Extensions.EncryptRSA(this.Password.Text, Module1.SERT("zSoP", 2067677261));
 				this.Session.Cfg.IsSaveOnlyHasPhone = this.IsSaveOnlyHasPhone.Checked;
@@ -135,7 +135,7 @@ namespace Obsalin
 			}
 			catch (Exception ex)
 			{
-				App.Debug(string.Format(Module1.SERT("┷┅┒━╄┗━┐┐┍┊┃╄┗┐━└╄┟╔┙╄╞╄┟╕┙", 572269924), num, ex.Message), Module1.SERT("ጻጜጔጝ", 1095439218));
+				App.Debug(string.Format(Module1.SERT("┷┅┒━╄┗━┐┐┍┊┃╄┗┐━└╄┟╔┙╄╞╄┟╕┙", 572269924), step, ex.Message), Module1.SERT("ጻጜጔጝ", 1095439218));
 			}
 		}
 
@@ -191,26 +191,26 @@ namespace Obsalin
 
 		public void SetFilterPhoneInitial()
 		{
-			string text = Module1.SERT("ᖆᖛᖟᖕᗕᗕ", 2003047853);
+			string info = Module1.SERT("ᖆᖛᖟᖕᗕᗕ", 2003047853);
 			try
 			{
 				this.FilterPhoneInitial.Text = this.FilterPhoneInitial.Text.Replace(Module1.SERT("皚", 1466070717), "");
 				this.Session.Cfg.FilterPhoneInitial = this.FilterPhoneInitial.Text;
 				if (!string.IsNullOrEmpty(this.PhoneFormat.Text) && !string.IsNullOrEmpty(this.FilterPhoneInitial.Text))
 				{
-					string text2 = StringHelper.GetBetween(this.PhoneFormat.Text, Module1.SERT("罚", 1033731954), Module1.SERT("栄", 1051158573));
+					string prefix = StringHelper.GetBetween(this.PhoneFormat.Text, Module1.SERT("罚", 1033731954), Module1.SERT("栄", 1051158573));
 					if (!string.IsNullOrEmpty(this.FilterPhoneInitial.Text))
 					{
-						string[] array = this.FilterPhoneInitial.Text.Split(new string[]
+						string[] initials = this.FilterPhoneInitial.Text.Split(new string[]
 						{
 							Module1.SERT("圔", 1244223279)
 						}, StringSplitOptions.None);
 						List<string> list = new List<string>();
-						foreach (string text3 in array)
+						foreach (string initial in initials)
 						{
-							list.Add(text2 + text3 + Module1.SERT("障障", 1143969508));
+							list.Add(prefix + initial + Module1.SERT("障障", 1143969508));
 						}
-						text = string.Join(Module1.SERT("잕잙", 1687209913), list);
+						info = string.Join(Module1.SERT("잕잙", 1687209913), list);
 					}
 				}
 			}
@@ -218,7 +218,7 @@ namespace Obsalin
 			{
 				App.Debug(Module1.SERT("♁♄♉♥♉", 1331772138) + ex.Message, Module1.SERT("\uE256\uE261\uE261\uE27C\uE261", 1030742547));
 			}
-			this.FilterPhoneInitialInfo.Text = text + Module1.SERT("䀋䀅", 941375525) + BaseConfig<CT>.Current.PhoneInitial;
+			this.FilterPhoneInitialInfo.Text = info + Module1.SERT("䀋䀅", 941375525) + BaseConfig<CT>.Current.PhoneInitial;
 		}
 
 		protected override void Dispose(bool disposing)
